@@ -117,15 +117,15 @@ public class Car2DController : MonoBehaviour {
 		
 		else if (GarageScript_New.CarSelected_Number == 7) {
 			f.dampingRatio = front.suspension.dampingRatio;
-			f.frequency = PlayerPrefs.GetFloat("Car6UpgradeSuspension");
+			f.frequency = PlayerPrefs.GetFloat("Car7UpgradeSuspension");
 			f.angle = front.suspension.angle;
 			front.suspension = f;
 			
 			b.dampingRatio = back.suspension.dampingRatio;
-			b.frequency = PlayerPrefs.GetFloat("Car6UpgradeSuspension");
+			b.frequency = PlayerPrefs.GetFloat("Car7UpgradeSuspension");
 			b.angle = back.suspension.angle;
 			back.suspension = b;
-			tire.friction = PlayerPrefs.GetFloat("Car6UpgradeTire");
+			tire.friction = PlayerPrefs.GetFloat("Car7UpgradeTire");
 		}
 		
 		else if (GarageScript_New.CarSelected_Number == 8) {

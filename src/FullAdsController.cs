@@ -56,6 +56,12 @@ public class FullAdsController : MonoBehaviour
 	void Awake () {
 		DontDestroyOnLoad(gameObject);
 		_instance=this;
+		if(Application.platform == RuntimePlatform.IPhonePlayer)
+			smAppId=smAppIdiPhone;
+		else if(Application.platform == RuntimePlatform.WP8Player)
+			smAppId=smAppIdWindow;
+		else
+			smAppId=smAppIdAndroid;
 		// PlayerPrefs returns an empty string when no agent was ever saved.
 		userAgent =GetSMUserAgent();
 	}
@@ -76,13 +82,13 @@ public class FullAdsController : MonoBehaviour
 		}
 
 		// A fixed mobile agent string is substituted only on desktop players and editors and only
-		// when the field is null or "none"; the fetch then continues if an agent is known, which
+		// when the field is null, empty or "none"; the fetch then continues if an agent is known, which
 		// is escaped, appended and saved, or on Windows Phone 8 without one, and stops otherwise.
 		if(userAgent==null || userAgent=="none" || userAgent.Length<=0){
 			if(Application.platform == RuntimePlatform.OSXEditor || Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer)
 			{
 	
-				if(userAgent==null || userAgent=="none")
+				if(userAgent==null || userAgent=="none" || userAgent.Length<=0)
 				{
 					userAgent = "Mozilla/5.0 (Linux; U; Android 4.1.2; en-gb; GT-I8262 Build/JZO54K) AppleWebKit/534.30 (KHTML, like Gecko) Version/4.0 Mobile Safari/534.30";
 					userAgent = WWW.EscapeURL(userAgent);
@@ -235,12 +241,13 @@ public class FullAdsController : MonoBehaviour
 		
 	}
 	
-	/// <summary>
-	/// This overload only resets levelToLoad; it loads no scene.
-	/// </summary>
 	public void DisplayFullAds(string nextLevelIndex)
 	{
-		levelToLoad = -1;
+		if(_state!=State.EIdle)
+		{
+			levelToLoad = -1;
+			Application.LoadLevel("AdsScene");
+		}
 	}
 	
 	public void SetObserver(FullAdsInterface notifier)

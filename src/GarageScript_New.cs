@@ -1,7 +1,31 @@
+using System.Collections;
 using UnityEngine;
 
 public partial class GarageScript_New : MonoBehaviour
 {
+	public static int CarSelected_Number;
+
+	// art set in the editor
+	public GUISkin menuskin;
+	public Texture2D garageBG, topTex, moreCars, c1, c2, c3, c4, c5, c6, c7, c8, c9, c10, c11, c12, star, back, upgrade, engIcon, susIcon, tireIcon, upgradebtn, crossbtn;
+	public GUIStyle carBG, Bar, Barbg, Barboundry, cancelbtn, notice;
+	public AudioClip tabSound;
+
+	private InterstitialAd interstitial;
+	private bool CarDetails, showLoading, UpgradeButtonClicked, SuspenButtonClicked, TireButtonClicked, showUpgradeWindow, upgradeCompleted, notEnoughCoins;
+	private int costCoins;
+	// card positions: Start adds 250 for each card before them
+	private float car1Pos, car2Pos, car3Pos, car4Pos, car5Pos, car6Pos, car7Pos, car8Pos, car9Pos, car10Pos, car11Pos, car12Pos;
+	private int EngUpgradeCoin1, EngUpgradeCoin2, EngUpgradeCoin3, EngUpgradeCoin4, EngUpgradeCoin5, EngUpgradeCoin6, EngUpgradeCoin7, EngUpgradeCoin8, EngUpgradeCoin9, EngUpgradeCoin10, EngUpgradeCoin11, EngUpgradeCoin12;
+	private int SuspenUpgradeCoin1, SuspenUpgradeCoin2, SuspenUpgradeCoin3, SuspenUpgradeCoin4, SuspenUpgradeCoin5, SuspenUpgradeCoin6, SuspenUpgradeCoin7, SuspenUpgradeCoin8, SuspenUpgradeCoin9, SuspenUpgradeCoin10, SuspenUpgradeCoin11, SuspenUpgradeCoin12;
+	private int TireUpgradeCoin1, TireUpgradeCoin2, TireUpgradeCoin3, TireUpgradeCoin4, TireUpgradeCoin5, TireUpgradeCoin6, TireUpgradeCoin7, TireUpgradeCoin8, TireUpgradeCoin9, TireUpgradeCoin10, TireUpgradeCoin11, TireUpgradeCoin12;
+	private float EngbarWidth1, EngbarWidth2, EngbarWidth3, EngbarWidth4, EngbarWidth5, EngbarWidth6, EngbarWidth7, EngbarWidth8, EngbarWidth9, EngbarWidth10, EngbarWidth11, EngbarWidth12;
+	private float SuspenbarWidth1, SuspenbarWidth2, SuspenbarWidth3, SuspenbarWidth4, SuspenbarWidth5, SuspenbarWidth6, SuspenbarWidth7, SuspenbarWidth8, SuspenbarWidth9, SuspenbarWidth10, SuspenbarWidth11, SuspenbarWidth12;
+	private float Tirebarwidth1, Tirebarwidth2, Tirebarwidth3, Tirebarwidth4, Tirebarwidth5, Tirebarwidth6, Tirebarwidth7, Tirebarwidth8, Tirebarwidth9, Tirebarwidth10, Tirebarwidth11, Tirebarwidth12;
+	private float UpgradeSuspension, UpgradeTire;
+	private Touch touch;
+	private Vector2 scrollPosition;
+
 	void Start ()
 	{
 		RequestInterstitial(); 
@@ -680,5 +704,32 @@ public partial class GarageScript_New : MonoBehaviour
 		} else {
 			Tirebarwidth12 = 50f;
 		}
+	}
+
+	/// <summary>
+	/// Asks the interstitial ad service for an ad; the Play button shows it once loaded.
+	/// </summary>
+	private void RequestInterstitial ()
+	{
+		interstitial = new InterstitialAd ();
+		interstitial.RequestAd ();
+	}
+
+	/// <summary>
+	/// Scales the GUI from the given layout size to the screen.
+	/// </summary>
+	private void AutoResize (int screenWidth, int screenHeight)
+	{
+		Vector2 resizeRatio = new Vector2 ((float)Screen.width / screenWidth, (float)Screen.height / screenHeight);
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (resizeRatio.x, resizeRatio.y, 1.0f));
+	}
+
+	/// <summary>
+	/// Hides the "No Upgrade Available" label after the wait.
+	/// </summary>
+	private IEnumerator WaitTime (float waitTimer)
+	{
+		yield return new WaitForSeconds (waitTimer);
+		upgradeCompleted = false;
 	}
 }

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelSelection_Script : MonoBehaviour {
+
+	public static bool LevelSelected;
+	public static int Level_Number;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MobileVehicleControl : MonoBehaviour {
+
+	public static bool gasPressed, brakePressed;
+}

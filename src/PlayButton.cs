@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PlayButton : MonoBehaviour {
+
+	// 0 means sound on
+	public static int soundValue;
+}

@@ -1,0 +1,10 @@
+/*
+ * Stand-in for the game engine: a component that can be switched off.
+ */
+namespace UnityEngine
+{
+	public class Behaviour : Component
+	{
+		public bool enabled = true;
+	}
+}
