@@ -31,7 +31,7 @@ public class Commands
 		{
 			switch (w[0] + "/" + (w.Length - 1))
 			{
-				case "scene/1": Application.LoadLevel(w[1]); EngineHost.LoadPending(); Frame(); break;
+				case "scene/1": scene = null; Application.LoadLevel(w[1]); EngineHost.LoadPending(); Frame(); break;
 				case "wait/1": for (float t = 0; t < Number(w[1]) - Step / 2; t += Step) Frame(); break;
 				case "tap/2": Frame(new Touch { position = new Vector2(Number(w[1]), Screen.height - Number(w[2])), phase = TouchPhase.Began }); break;
 				case "drag/1": Frame(new Touch { position = new Vector2(Screen.width / 2, Screen.height / 2), deltaPosition = new Vector2(Number(w[1]), 0), phase = TouchPhase.Moved }); break;
@@ -193,9 +193,10 @@ public class Commands
 	{
 		if (value == null || (value is UnityEngine.Object && (UnityEngine.Object)value == null)) return "null";
 		if (value is Texture) return ((Texture)value).name + " " + ((Texture)value).width + "x" + ((Texture)value).height;
-		if (value is UnityEngine.Object) return ((UnityEngine.Object)value).name ?? value.GetType().Name;
-		if (value is float) return ((float)value).ToString("0.###", CultureInfo.InvariantCulture);
+		if (value is Component || value is GameObject) return ((UnityEngine.Object)value).name ?? value.GetType().Name;
 		Type type = value.GetType();
+		if (value is UnityEngine.Object) return ((UnityEngine.Object)value).name + "{" + string.Join(" ", type.GetFields().Where(f => f.Name != "name").Select(f => f.Name + "=" + Describe(f.GetValue(value)))) + "}";
+		if (value is float) return ((float)value).ToString("0.###", CultureInfo.InvariantCulture);
 		if (type.IsValueType && !type.IsPrimitive && !type.IsEnum && type.GetMethod("ToString", Type.EmptyTypes).DeclaringType == typeof(ValueType))
 		{
 			return "{" + string.Join(" ", type.GetFields().Select(f => f.Name + "=" + Describe(f.GetValue(value)))) + "}";

@@ -122,6 +122,7 @@ public static class Scenes
 		foreach (string tyre in new[] { "frontTire", "backTire" })
 		{
 			GameObject wheel = new GameObject(tyre + n);
+			wheel.transform.position = new Vector3(tyre == "frontTire" ? 26.2f : 23.8f, 12.8f, 0);
 			wheel.transform.parent = body.transform;
 			wheel.tag = "TireCollideWithSpeedBraker";
 			wheel.AddComponent<Rigidbody2D>();
