@@ -19,7 +19,7 @@ public static class AdServer
 
 	public static void Main(string[] args)
 	{
-		Create(args[0], args).Run();
+		Create(args[0], args.Skip(1).ToArray()).Run();
 	}
 
 	public static WebApplication Create(string folder, string[] args)
