@@ -27,6 +27,7 @@ public static class AdServer
 		WebApplicationBuilder builder = WebApplication.CreateBuilder(args);
 		builder.Logging.ClearProviders();
 		WebApplication app = builder.Build();
+		Console.WriteLine("ad server: serving the ads of " + Path.GetFullPath(folder));
 		int next = 0;
 		app.MapGet("/AdsServletMain", (HttpRequest request) =>
 		{
