@@ -39,10 +39,14 @@ public class Commands
 				case "leave/2": Touching(w[1], w[2], "OnCollisionExit2D"); break;
 				case "trigger/2": Touching(w[1], w[2], "OnTriggerEnter2D"); break;
 				case "place/3": Find(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), 0); break;
-				case "set/2": Static(w[1]).SetValue(null, Convert(w[2], Static(w[1]).FieldType)); output.WriteLine(w[1] + " = " + Describe(Static(w[1]).GetValue(null))); break;
-				case "get/1": output.WriteLine(w[1] + " = " + Describe(Static(w[1]).GetValue(null))); break;
+				case "set/2":
+				case "get/1":
+					FieldInfo field = Static(w[1]);
+					if (w.Length == 3) field.SetValue(null, Convert(w[2], field.FieldType));
+					output.WriteLine(w[1] + " = " + Describe(field.GetValue(null)));
+					break;
+				case "pref/2": SetPref(w[1], w[2]); goto case "pref/1";
 				case "pref/1": output.WriteLine(w[1] + " = " + Pref(w[1])); break;
-				case "pref/2": SetPref(w[1], w[2]); output.WriteLine(w[1] + " = " + Pref(w[1])); break;
 				case "show/0": Show(); break;
 				case "obj/1": Obj(Find(w[1])); break;
 				default:

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the game engine: a scene object holding a transform and components. Objects are
- * active when made, and inactive while a parent is; a behaviour's Awake runs when it is added to an active object, or when its
- * object is first activated.
+ * active when made, and inactive while a parent is; a behaviour's Awake runs when it is added to
+ * an active object, or when its object is first activated.
  */
 using System;
 using System.Collections.Generic;

@@ -14,6 +14,7 @@ namespace UnityEngine
 {
 	public class WWW : IDisposable
 	{
+		// A client a request, so each takes the proxy setting in force when it starts.
 		private readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		private readonly Task download;
 		private byte[] data = new byte[0];
