@@ -15,23 +15,28 @@ public class Commands
 	public const float Step = 1f / 60f;
 	private readonly Listener listener;
 	private readonly TextWriter output;
-	private string scene;
 
+	/// <summary>Takes over the registered scene builder, so that every scene load is announced.</summary>
 	public Commands(Listener listener, TextWriter output)
 	{
 		this.listener = listener;
 		this.output = output;
+		Action<string> build = EngineHost.sceneLoader;
+		EngineHost.sceneLoader = level => { build(level); Announce(level); };
 	}
 
 	public void Run(string line)
 	{
 		string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) return;
+		// A name may hold spaces ("Main Camera"): obj takes the rest of the line, place all but its last two words.
+		int tail = w[0] == "place" ? 2 : 0;
+		if ((w[0] == "obj" || w[0] == "place") && w.Length > tail + 2) w = new[] { w[0], string.Join(" ", w, 1, w.Length - 1 - tail) }.Concat(w.Skip(w.Length - tail)).ToArray();
 		try
 		{
 			switch (w[0] + "/" + (w.Length - 1))
 			{
-				case "scene/1": scene = null; Application.LoadLevel(w[1]); EngineHost.LoadPending(); Frame(); break;
+				case "scene/1": Application.LoadLevel(w[1]); EngineHost.LoadPending(); Frame(); break;
 				case "wait/1": for (float t = 0; t < Number(w[1]) - Step / 2; t += Step) Frame(); break;
 				case "tap/2": Frame(new Touch { position = new Vector2(Number(w[1]), Screen.height - Number(w[2])), phase = TouchPhase.Began }); break;
 				case "drag/1": Frame(new Touch { position = new Vector2(Screen.width / 2, Screen.height / 2), deltaPosition = new Vector2(Number(w[1]), 0), phase = TouchPhase.Moved }); break;
@@ -61,12 +66,13 @@ public class Commands
 		}
 	}
 
-	/// <summary>Runs one frame, then says when a new scene has loaded.</summary>
 	private void Frame(params Touch[] touches)
 	{
 		EngineHost.Frame(Step, touches);
-		if (Application.loadedLevelName == scene) return;
-		scene = Application.loadedLevelName;
+	}
+
+	private void Announce(string scene)
+	{
 		bool empty = EngineHost.Objects().All(go => go.GetComponent<FullAdsController>() != null || go.GetComponent<SMIAPManager>() != null);
 		output.WriteLine("scene " + scene + " loaded" + (empty ? " (an empty scene)" : ""));
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class GarageScript_New : MonoBehaviour
 {
-	public static int CarSelected_Number;
+	public static int CarSelected_Number = 1;
 
 	// art set in the editor
 	public GUISkin menuskin;
