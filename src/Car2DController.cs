@@ -260,7 +260,7 @@ public class Car2DController : MonoBehaviour {
 		
 		if(MyGameController.carSaved){
 			transform.position = new Vector3(transform.position.x,transform.position.y+1,transform.position.z);
-			transform.rotation = Quaternion.Euler(0,0,transform.rotation.z);
+			transform.rotation = Quaternion.Euler(0,0,transform.localEulerAngles.z);
 			MyGameController.carSaved = false;
 
 		}
@@ -276,7 +276,7 @@ public class Car2DController : MonoBehaviour {
 						} else if (totalDistanceCounter == 2 && StartNotification.moveNow) {
 								StartNotification.totalDistance = 5700.0f + transform.position.x;
 						} else if (StartNotification.moveNow) {
-								StartNotification.totalDistance = transform.position.x;
+								StartNotification.totalDistance = 2850.0f * totalDistanceCounter + transform.position.x;
 						}
 	}
 

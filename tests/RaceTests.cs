@@ -167,6 +167,8 @@ public class RaceTests
 			Assert.Equal(40, Find("FuelTank").transform.position.x);
 			game.Run("place carBody2 100 13.5", "wait 0.02");
 			Assert.Equal(2950f, StartNotification.totalDistance);
+			game.Run("place carBody2 2846 13.5", "wait 0.02", "place carBody2 2846 13.5", "wait 0.02", "place carBody2 100 13.5", "wait 0.02");
+			Assert.Equal(8650f, StartNotification.totalDistance);
 		}
 	}
 
