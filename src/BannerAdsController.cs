@@ -68,7 +68,7 @@ public class BannerAdsController : MonoBehaviour
 			// A tap counts only once an ad has arrived, since FetchAds clears clickURL at the
 			// start of each request; the listener hears of the click only if something is showing,
 			// but the banner is hidden either way.
-			if(guiTexture.HitTest(Input.touches[0].position))
+			if(guiTexture!=null && guiTexture.HitTest(Input.touches[0].position))
 			{
 				if(clickURL!=null){
 					if((base.gameObject.guiTexture!=null && base.gameObject.guiTexture.texture!=null) || 
@@ -130,8 +130,6 @@ public class BannerAdsController : MonoBehaviour
 				if(userAgent==null || userAgent=="none" || userAgent.Length<=0)
 				{
 					userAgent = "Mozilla/5.0 (Linux; U; Android 4.1.2; en-gb; GT-I8262 Build/JZO54K) AppleWebKit/534.30 (KHTML, like Gecko) Version/4.0 Mobile Safari/534.30";
-					userAgent = WWW.EscapeURL(userAgent);
-					fetchAdsUrl+="&UserAgentSM="+userAgent;
 					if(userAgent!=null && userAgent!="none" && userAgent.Length>0)
 					{
 						userAgent = WWW.EscapeURL(userAgent);

@@ -24,7 +24,7 @@ public class FullScreenAdsRenderer : MonoBehaviour
 	void Update () 
 	{
 		// Checked once, on the first frame a decoded clip exists after a GIF was loaded.
-		if(_gifComponent._clip!=null && isGif)
+		if(_gifComponent!=null && _gifComponent._clip!=null && isGif)
 		{
 			if(_gifComponent._clip.HasError())
 			{

@@ -21,6 +21,12 @@ public class AdsTests
 			game.Run("tap 400 455");
 			Assert.Equal(new[] { "BannerAdsClicked" }, game.listener.heard);
 			Assert.Null(Banner.texture);
+			GameObject onRenderer = new GameObject("RendererBanner");
+			onRenderer.AddComponent<Renderer>();
+			onRenderer.AddComponent<BannerAdsController>()._gifComponent = onRenderer.AddComponent<zneGifComponent>();
+			onRenderer.AddComponent<zneGifAnimation>();
+			game.Run("wait 0.2", "tap 400 240");
+			Assert.DoesNotContain("Exception", game.Printed);
 		}
 	}
 
@@ -87,8 +93,9 @@ public class AdsTests
 		using (TestAdServer empty = new TestAdServer())
 		using (TestAdServer blank = new TestAdServer("", true))
 		using (TestAdServer notJson = new TestAdServer("<html>busy</html>", true))
+		using (TestAdServer noImage = new TestAdServer("{\"ResconseStatus\":\"OK\"}", true))
 		{
-			foreach (string proxy in new[] { empty.proxy, blank.proxy, notJson.proxy, "http://127.0.0.1:1" })
+			foreach (string proxy in new[] { empty.proxy, blank.proxy, notJson.proxy, noImage.proxy, "http://127.0.0.1:1" })
 			{
 				using (Session game = new Session("Garage", proxy: proxy))
 				{
@@ -107,7 +114,9 @@ public class AdsTests
 		using (TestAdServer server = new TestAdServer("banner.png"))
 		using (Session game = new Session("Shop_Scene", proxy: server.proxy))
 		{
-			Assert.Contains("scene AdsScene loaded", game.Run("call FullAdsController.RequestAndDisplayFullAds 3", "wait 0.2"));
+			Assert.Contains("scene AdsScene loaded", game.Run("call FullAdsController.RequestAndDisplayFullAds 3", "wait 0.02"));
+			Session.Script<FullScreenAdsRenderer>("FullScreenAd")._gifComponent = null;
+			game.Run("wait 0.2");
 			Assert.Equal(320, Session.Script<GUITexture>("FullScreenAd").texture.width);
 		}
 	}
