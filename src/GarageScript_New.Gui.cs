@@ -69,7 +69,7 @@ public partial class GarageScript_New : MonoBehaviour
 				// file uses the same test.
 				if (PlayButton.soundValue == 0)
 				{
-					AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+					AudioSource.PlayClipAtPoint(tabSound, transform.position);
 				}
 				// The car number is set before CarDetails, so when the details branch below runs
 				// it already knows which car to show.
@@ -92,7 +92,7 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 2;
 					CarDetails = true;
@@ -110,7 +110,7 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 3;
 					CarDetails = true;
@@ -128,7 +128,7 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 4;
 					CarDetails = true;
@@ -144,17 +144,17 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 5;
 					CarDetails = true;
 				}
 				GUI.DrawTexture(new Rect(car5Pos + 7f, 43f, 232f, 172f), c5);
-				// With j from 1 to 3, the stars sit at +40, +80 and +120 from the card's left
+				// With i from 1 to 3, the stars sit at +40, +80 and +120 from the card's left
 				// edge.
-				for (int j = 1; j < 4; j++)
+				for (int i = 1; i < 4; i++)
 				{
-					GUI.DrawTexture(new Rect(car5Pos + (float)j * 40f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car5Pos + i * 40f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car5Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal5 + CarPurchaseNew_Script.curSuspenVal5 + CarPurchaseNew_Script.curTireVal5) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal5 + CarPurchaseNew_Script.maxSuspenVal5 + CarPurchaseNew_Script.maxTireVal5));
 			}
@@ -164,15 +164,15 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 6;
 					CarDetails = true;
 				}
 				GUI.DrawTexture(new Rect(car6Pos + 14f, 43f, 232f, 172f), c6);
-				for (int k = 1; k < 4; k++)
+				for (int i = 1; i < 4; i++)
 				{
-					GUI.DrawTexture(new Rect(car6Pos + (float)k * 40f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car6Pos + i * 40f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car6Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal6 + CarPurchaseNew_Script.curSuspenVal6 + CarPurchaseNew_Script.curTireVal6) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal6 + CarPurchaseNew_Script.maxSuspenVal6 + CarPurchaseNew_Script.maxTireVal6));
 			}
@@ -182,7 +182,7 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 7;
 					CarDetails = true;
@@ -190,9 +190,9 @@ public partial class GarageScript_New : MonoBehaviour
 				GUI.DrawTexture(new Rect(car7Pos + 14f, 47f, 232f, 167f), c7);
 				// For four stars the spacing drops to 38, giving +38, +76, +114 and +152. The last
 				// star ends at +182, inside the 250-wide card.
-				for (int l = 1; l < 5; l++)
+				for (int i = 1; i < 5; i++)
 				{
-					GUI.DrawTexture(new Rect(car7Pos + (float)l * 38f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car7Pos + i * 38f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car7Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal7 + CarPurchaseNew_Script.curSuspenVal7 + CarPurchaseNew_Script.curTireVal7) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal7 + CarPurchaseNew_Script.maxSuspenVal7 + CarPurchaseNew_Script.maxTireVal7));
 			}
@@ -202,15 +202,15 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 8;
 					CarDetails = true;
 				}
 				GUI.DrawTexture(new Rect(car8Pos + 16f, 44f, 220f, 172f), c8);
-				for (int m = 1; m < 5; m++)
+				for (int i = 1; i < 5; i++)
 				{
-					GUI.DrawTexture(new Rect(car8Pos + (float)m * 38f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car8Pos + i * 38f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car8Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal8 + CarPurchaseNew_Script.curSuspenVal8 + CarPurchaseNew_Script.curTireVal8) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal8 + CarPurchaseNew_Script.maxSuspenVal8 + CarPurchaseNew_Script.maxTireVal8));
 			}
@@ -220,7 +220,7 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 9;
 					CarDetails = true;
@@ -228,9 +228,9 @@ public partial class GarageScript_New : MonoBehaviour
 				GUI.DrawTexture(new Rect(car9Pos + 15f, 43f, 220f, 172f), c9);
 				// Five stars use a spacing of 36, giving +36 to +180. The last one ends at +210,
 				// still inside the card.
-				for (int n = 1; n < 6; n++)
+				for (int i = 1; i < 6; i++)
 				{
-					GUI.DrawTexture(new Rect(car9Pos + (float)n * 36f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car9Pos + i * 36f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car9Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal9 + CarPurchaseNew_Script.curSuspenVal9 + CarPurchaseNew_Script.curTireVal9) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal9 + CarPurchaseNew_Script.maxSuspenVal9 + CarPurchaseNew_Script.maxTireVal9));
 			}
@@ -240,15 +240,15 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 10;
 					CarDetails = true;
 				}
 				GUI.DrawTexture(new Rect(car10Pos + 11f, 43f, 232f, 172f), c10);
-				for (int num = 1; num < 6; num++)
+				for (int i = 1; i < 6; i++)
 				{
-					GUI.DrawTexture(new Rect(car10Pos + (float)num * 36f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car10Pos + i * 36f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car10Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal10 + CarPurchaseNew_Script.curSuspenVal10 + CarPurchaseNew_Script.curTireVal10) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal10 + CarPurchaseNew_Script.maxSuspenVal10 + CarPurchaseNew_Script.maxTireVal10));
 			}
@@ -258,15 +258,15 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 11;
 					CarDetails = true;
 				}
 				GUI.DrawTexture(new Rect(car11Pos + 16f, 47f, 220f, 172f), c11);
-				for (int num2 = 1; num2 < 6; num2++)
+				for (int i = 1; i < 6; i++)
 				{
-					GUI.DrawTexture(new Rect(car11Pos + (float)num2 * 36f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car11Pos + i * 36f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car11Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal11 + CarPurchaseNew_Script.curSuspenVal11 + CarPurchaseNew_Script.curTireVal11) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal11 + CarPurchaseNew_Script.maxSuspenVal11 + CarPurchaseNew_Script.maxTireVal11));
 			}
@@ -276,15 +276,15 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					CarSelected_Number = 12;
 					CarDetails = true;
 				}
 				GUI.DrawTexture(new Rect(car12Pos + 16f, 43f, 220f, 172f), c12);
-				for (int num3 = 1; num3 < 6; num3++)
+				for (int i = 1; i < 6; i++)
 				{
-					GUI.DrawTexture(new Rect(car12Pos + (float)num3 * 36f, 265f, 30f, 30f), star);
+					GUI.DrawTexture(new Rect(car12Pos + i * 36f, 265f, 30f, 30f), star);
 				}
 				GUI.Label(new Rect(car12Pos + 30f, 290f, 100f, 50f), string.Empty + (CarPurchaseNew_Script.curEngUpgradeVal12 + CarPurchaseNew_Script.curSuspenVal12 + CarPurchaseNew_Script.curTireVal12) + "/" + (CarPurchaseNew_Script.maxEngUpgradeVal12 + CarPurchaseNew_Script.maxSuspenVal12 + CarPurchaseNew_Script.maxTireVal12));
 			}
@@ -304,7 +304,7 @@ public partial class GarageScript_New : MonoBehaviour
 				{
 					if (PlayButton.soundValue == 0)
 					{
-						AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+						AudioSource.PlayClipAtPoint(tabSound, transform.position);
 					}
 					Application.LoadLevel("LevelSelection");
 				}
@@ -313,7 +313,7 @@ public partial class GarageScript_New : MonoBehaviour
 			{
 				if (PlayButton.soundValue == 0)
 				{
-					AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+					AudioSource.PlayClipAtPoint(tabSound, transform.position);
 				}
 				Application.LoadLevel("MainMenuScene");
 			}
@@ -358,7 +358,7 @@ public partial class GarageScript_New : MonoBehaviour
 			{
 				if (PlayButton.soundValue == 0)
 				{
-					AudioSource.PlayClipAtPoint(tabSound, base.transform.position);
+					AudioSource.PlayClipAtPoint(tabSound, transform.position);
 				}
 				notEnoughCoins = false;
 			}
