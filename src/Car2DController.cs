@@ -211,7 +211,7 @@ public class Car2DController : MonoBehaviour {
 		b.angle = 90 + transform.localEulerAngles.z;
 		back.suspension = b;
 
-		if (CarControllerInAir.fontTireInAir && CarControllerInAir.backTireInAir && !MyGameController.isSaveMe && !MyGameController.CoinPurchaseDetails&& transform.gameObject.name != "carBody11") {
+		if (CarControllerInAir.frontTireInAir && CarControllerInAir.backTireInAir && !MyGameController.isSaveMe && !MyGameController.CoinPurchaseDetails&& transform.gameObject.name != "carBody11") {
 			StartCoroutine (AirRotationWait (0.5f));
 				}
 				
@@ -221,7 +221,7 @@ public class Car2DController : MonoBehaviour {
 								carSound.pitch += Time.smoothDeltaTime / TimeToIncrease;
 						}
 			
-						if (CarControllerInAir.fontTireInAir && CarControllerInAir.backTireInAir && !MyGameController.isSaveMe && !MyGameController.CoinPurchaseDetails&& transform.gameObject.name == "carBody11") {
+						if (CarControllerInAir.frontTireInAir && CarControllerInAir.backTireInAir && !MyGameController.isSaveMe && !MyGameController.CoinPurchaseDetails&& transform.gameObject.name == "carBody11") {
 					StartCoroutine (AirRotationWait (0.5f));
 						}
 				} else if (MobileVehicleControl.brakePressed && StartNotification.moveNow) {
@@ -229,7 +229,7 @@ public class Car2DController : MonoBehaviour {
 								carSound.pitch += Time.smoothDeltaTime / TimeToIncrease;
 						}
 
-						if (CarControllerInAir.fontTireInAir && CarControllerInAir.backTireInAir && !MyGameController.isSaveMe && !MyGameController.CoinPurchaseDetails) {
+						if (CarControllerInAir.frontTireInAir && CarControllerInAir.backTireInAir && !MyGameController.isSaveMe && !MyGameController.CoinPurchaseDetails) {
 								rigidbody2D.MoveRotation (rigidbody2D.rotation - 70 * Time.smoothDeltaTime);
 						}
 		
@@ -338,7 +338,7 @@ public class Car2DController : MonoBehaviour {
 
 		IEnumerator AirRotationWait (float waitTimer) {
 		yield return new WaitForSeconds (waitTimer);
-				if (CarControllerInAir.fontTireInAir && CarControllerInAir.backTireInAir && MobileVehicleControl.gasPressed && StartNotification.moveNow) {
+				if (CarControllerInAir.frontTireInAir && CarControllerInAir.backTireInAir && MobileVehicleControl.gasPressed && StartNotification.moveNow) {
 						rigidbody2D.MoveRotation (rigidbody2D.rotation + 70 * Time.smoothDeltaTime);
 				}
 		}

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class CarControllerInAir : MonoBehaviour
 {
-		public static bool fontTireInAir, backTireInAir;
+		public static bool frontTireInAir, backTireInAir;
 		public static float distCar_AICar;
 
 		private float currentSpeed;
@@ -37,7 +37,7 @@ public class CarControllerInAir : MonoBehaviour
 		void OnCollisionEnter2D (Collision2D con)
 		{
 				if (con.gameObject.name == "EasyHill2DSegment" || con.gameObject.name == "EasyHill2DDeko" || con.gameObject.tag == "BridgeParts"  ) {
-						fontTireInAir = false;
+						frontTireInAir = false;
 						backTireInAir = false;
 				}
 
@@ -46,7 +46,7 @@ public class CarControllerInAir : MonoBehaviour
 		void OnCollisionStay2D (Collision2D con)
 		{
 				if (con.gameObject.name == "EasyHill2DSegment" || con.gameObject.name == "EasyHill2DDeko" || con.gameObject.tag == "BridgeParts"  ) {
-						fontTireInAir = false;
+						frontTireInAir = false;
 						backTireInAir = false;
 				}
 		}
@@ -54,7 +54,7 @@ public class CarControllerInAir : MonoBehaviour
 		void OnCollisionExit2D (Collision2D con)
 		{
 				if (con.gameObject.name == "EasyHill2DSegment" || con.gameObject.name == "EasyHill2DDeko" || con.gameObject.tag == "BridgeParts"  ) {
-						fontTireInAir = true;
+						frontTireInAir = true;
 						backTireInAir = true;
 				}
 		}

@@ -123,9 +123,9 @@ public class RaceTests
 		using (Session game = Race(2))
 		{
 			game.Run("leave backTire2 EasyHill2DSegment");
-			Assert.True(CarControllerInAir.fontTireInAir && CarControllerInAir.backTireInAir);
+			Assert.True(CarControllerInAir.frontTireInAir && CarControllerInAir.backTireInAir);
 			game.Run("collide frontTire2 EasyHill2DSegment");
-			Assert.False(CarControllerInAir.fontTireInAir || CarControllerInAir.backTireInAir);
+			Assert.False(CarControllerInAir.frontTireInAir || CarControllerInAir.backTireInAir);
 		}
 	}
 
