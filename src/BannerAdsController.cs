@@ -30,7 +30,7 @@ public class BannerAdsController : MonoBehaviour
 	
 	private bool _isAdsDisplaying;
 	private int platformId = 1;
-	private const string addMainUrl = "http://ads.example/AdsServletMain?";
+	private const string adsMainUrl = "http://ads.example/AdsServletMain?";
 	private string fetchAdsUrl;
 	private string imageURL;
 	private string clickURL;
@@ -50,7 +50,7 @@ public class BannerAdsController : MonoBehaviour
 	{
 		// The base query string is built once; FetchAds adds only a timestamp per request, and the
 		// user agent is appended here only if one is already known.
-		fetchAdsUrl=addMainUrl+"SMAppID="+FullAdsController.smAppId+"&PlatformID="+platformId+"&SMversion=5&DeviceID="+SystemInfo.deviceUniqueIdentifier+"&SMversion=5";
+		fetchAdsUrl=adsMainUrl+"SMAppID="+FullAdsController.smAppId+"&PlatformID="+platformId+"&SMversion=5&DeviceID="+SystemInfo.deviceUniqueIdentifier+"&SMversion=5";
 		
 		if(userAgent!=null && userAgent!="none" && userAgent.Length>0)
 		{
@@ -71,8 +71,8 @@ public class BannerAdsController : MonoBehaviour
 			if(guiTexture!=null && guiTexture.HitTest(Input.touches[0].position))
 			{
 				if(clickURL!=null){
-					if((base.gameObject.guiTexture!=null && base.gameObject.guiTexture.texture!=null) || 
-					   (base.gameObject.renderer!=null && base.gameObject.renderer.enabled)){
+					if((gameObject.guiTexture!=null && gameObject.guiTexture.texture!=null) || 
+					   (gameObject.renderer!=null && gameObject.renderer.enabled)){
 						if(_observer != null) {
 							_observer.BannerAdsClicked();
 						}

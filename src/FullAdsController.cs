@@ -16,7 +16,7 @@ using System;
 public class FullAdsController : MonoBehaviour 
 {
 	public enum State{EIdle,EFetching,EReady}
-	private const string addMainUrl = "http://ads.example/AdsServletMain?";
+	private const string adsMainUrl = "http://ads.example/AdsServletMain?";
 	/// <summary>
 	/// Static app id also read by BannerAdsController when it builds its URL, so it has to be set
 	/// before either Start runs.
@@ -68,7 +68,7 @@ public class FullAdsController : MonoBehaviour
 	
 	void Start () {
 		_state=State.EIdle;
-		fetchAdsUrl=addMainUrl+"SMAppID="+smAppId+"&PlatformID="+platformId+"&SMversion=5&DeviceID="+SystemInfo.deviceUniqueIdentifier+"&SMversion=5&AdsType=FullAds";
+		fetchAdsUrl=adsMainUrl+"SMAppID="+smAppId+"&PlatformID="+platformId+"&SMversion=5&DeviceID="+SystemInfo.deviceUniqueIdentifier+"&SMversion=5&AdsType=FullAds";
 		if(userAgent!=null && userAgent!="none" && userAgent.Length>0)
 		{
 			fetchAdsUrl+="&UserAgentSM="+userAgent;

@@ -55,9 +55,9 @@ public class FullScreenAdsRenderer : MonoBehaviour
 			if(_gifComponent!=null) {
 				GetComponent<zneGifAnimation>().enabled=true;
 				isGif=true;
-				MemoryStream stream1 = new MemoryStream(FullAdsController.getInstance().www.bytes);
+				MemoryStream stream = new MemoryStream(FullAdsController.getInstance().www.bytes);
 				
-				_gifComponent.LoadGifClipByStream(stream1);
+				_gifComponent.LoadGifClipByStream(stream);
 				_gifComponent.Play();
 			}
 		}
